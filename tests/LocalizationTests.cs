@@ -1,6 +1,6 @@
 /*
- * Runs the library's jobs as a caller gets them: EmptyLocalization, AppLocalization over the
- * LOCALEBIN texts, the scan-error extensions, and the base class's reload after the lifetime.
+ * Uses the library as a caller does: EmptyLocalization, AppLocalization over the LOCALEBIN
+ * texts, the scan-error extensions, and the base class's reload after the lifetime.
  */
 using System.Globalization;
 using System.Runtime.CompilerServices;
